@@ -14,6 +14,10 @@ public static class Scenes
         Engine.scenes.Clear ();
         Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Menu", Menu));
         Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game1", Game1));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game2", Game2));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game3", Game3));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game4", Game4));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game5", Game5));
         Panels ();
         Engine.Start (Engine.scenes.FindIndex (s => s.Key == name));
     }
@@ -46,6 +50,38 @@ public static class Scenes
         Obj ("Explosion", 0, 0, target).Sprite ().SetActive (false);
         Engine.Prefab ("Prefabs/TargetBall", target);
         Engine.Prefab ("Prefabs/SingleTail", Obj ("SingleTail").Scale (0.02f).Sprite ().With<SingleTail> ());
+    }
+
+    static void Game2 () {
+        Obj ("Main").AddComponent<Game2Main> ().Player = Obj ("Player", 0, -1.5f).Sprite ().Box (0.6f, 0.6f).With<Rigidbody2D> ().With<Player2Controller> ();
+        var cube = Obj ("cube").Sprite ().Box (0.5f, 0.5f).With<Rigidbody2D> ().With<CubeLifeTime> ();
+        Obj ("Explosion", 0, 0, cube).Sprite ().SetActive (false);
+        Engine.Prefab ("Prefabs/cube", cube);
+    }
+
+    static void Game3 () {
+        Obj ("Main").With<Game3Main> ();
+        var player = Obj ("Player").Sprite (247, 210, 0).Circle (0.2f).With<Rigidbody2D> ();
+        player.AddComponent<Game3Player> ().nextTarget = Obj ("Next", 1.5f, 1.5f).Sprite ().Circle (0.4f);
+        Obj ("Inner").Box (5, 5);
+        Engine.Prefab ("Prefabs/Next", Obj ("Next").Sprite ().Circle (0.4f));
+    }
+
+    static void Game4 () {
+        Obj ("Main").With<Game4Main> ();
+        var player = Obj ("Player").Sprite ().Circle (0.3f).With<RotateSelf> ().With<Game4PLayer> ();
+        Obj ("LeftEnd", -2, 0, player).Sprite ().Circle (0.3f).With<Game4PLayer> ();
+        Obj ("RightEnd", 2, 0, player).Sprite ().Circle (0.3f).With<Game4PLayer> ();
+        Engine.Prefab ("Prefabs/Box4", Obj ("Box4").Sprite ().Box (0.5f, 0.5f).With<Rigidbody2D> ().With<Drop> ());
+        Engine.Prefab ("Prefabs/Score4", Obj ("Score4").Sprite ().Circle (0.25f).With<Rigidbody2D> ().With<Drop> ());
+    }
+
+    static void Game5 () {
+        Obj ("Main").With<Game5Main> ();
+        Obj ("Player", -1.5f, -1.2f).Sprite ().Circle (0.25f).With<Rigidbody2D> ().With<Game5Player> ();
+        Obj ("Up", 0, 1.5f).Box (6, 0.2f);
+        Obj ("Down", 0, -1.5f).Box (6, 0.2f);
+        Engine.Prefab ("Prefabs/Game5Cube", Obj ("Game5Cube", 3, 0).Sprite ().Box (0.4f, 0.4f).With<Rigidbody2D> ().With<Game5Cube> ());
     }
 
     static GameObject Obj (string name, float x = 0, float y = 0, GameObject parent = null) {

@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
 using QFramework.Example;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The engine is one static world: the tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -24,13 +26,30 @@ public static class Play
         Engine.Frame ();
     }
 
-    // Runs frames until done holds, for at most the given seconds; tells whether it held.
-    public static bool Until (Func<bool> done, float seconds) {
+    // Runs frames until done holds, for at most the given seconds; tells whether it held. Pieces
+    // that hazard picks are removed as they come, so that none ends the game by chance.
+    public static bool Until (Func<bool> done, float seconds, Func<GameObject, bool> hazard = null) {
         for (var i = 0; i < seconds * 60; i++) {
+            foreach (var body in Object.FindObjectsOfType<Rigidbody2D> ()) {
+                if (hazard != null && hazard (body.gameObject)) Object.Destroy (body.gameObject);
+            }
             if (done ()) return true;
             Engine.Frame ();
         }
         return done ();
+    }
+
+    // Where chance decides a spawn: runs frames until a moving piece that wanted picks is in play.
+    public static GameObject Spawned (Func<GameObject, bool> wanted, Func<GameObject, bool> hazard = null) {
+        GameObject found = null;
+        Assert.True (Until (() => (found = Object.FindObjectsOfType<Rigidbody2D> ().Select (b => b.gameObject).FirstOrDefault (wanted)) != null, 150, hazard));
+        return found;
+    }
+
+    // Puts the piece where the player is, as the player's next move would.
+    public static void Catch (GameObject piece, GameObject player = null) {
+        piece.transform.position = (player ?? Player).transform.position;
+        Engine.Frame ();
     }
 
     public static string Scene => SceneManager.GetActiveScene ().name;
