@@ -71,11 +71,10 @@ public class BaseMain : MonoBehaviour {
 
     public virtual void NextGame () {
 
-        // A new best score is saved and the method returns without loading another scene.
+        // A new best score is saved, then another scene is loaded as after any other score.
         if (PlayerPrefs.HasKey (SceneManager.GetActiveScene ().name)) {
             if (PlayerPrefs.GetInt (SceneManager.GetActiveScene ().name) < score) {
                 PlayerPrefs.SetInt (SceneManager.GetActiveScene ().name, score);
-                return;
             }
 
             // Random.Range with ints excludes the upper bound, so with 5 scenes in build settings
@@ -88,8 +87,8 @@ public class BaseMain : MonoBehaviour {
                 index++;
             }
 
-            // The last build index is always remapped to 1, so after this step it cannot load.
-            if (index == SceneManager.sceneCountInBuildSettings - 1) {
+            // An index stepped past the end of the build list wraps to the first game scene.
+            if (index == SceneManager.sceneCountInBuildSettings) {
                 index = 1;
             }
             SceneManager.LoadScene (index);
@@ -103,7 +102,7 @@ public class BaseMain : MonoBehaviour {
                 index++;
             }
 
-            if (index == SceneManager.sceneCountInBuildSettings - 1) {
+            if (index == SceneManager.sceneCountInBuildSettings) {
                 index = 1;
             }
             SceneManager.LoadScene (index);
