@@ -18,6 +18,11 @@ public static class Scenes
         Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game3", Game3));
         Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game4", Game4));
         Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game5", Game5));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game6", Game6));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game7", Game7));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game8", Game8));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game9", Game9));
+        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game10", Game10));
         Panels ();
         Engine.Start (Engine.scenes.FindIndex (s => s.Key == name));
     }
@@ -82,6 +87,47 @@ public static class Scenes
         Obj ("Up", 0, 1.5f).Box (6, 0.2f);
         Obj ("Down", 0, -1.5f).Box (6, 0.2f);
         Engine.Prefab ("Prefabs/Game5Cube", Obj ("Game5Cube", 3, 0).Sprite ().Box (0.4f, 0.4f).With<Rigidbody2D> ().With<Game5Cube> ());
+    }
+
+    static void Game6 () {
+        Obj ("Main").With<Game6Main> ();
+        Obj ("Player", 2.2f, 0).Sprite (255, 193, 7).Circle (0.2f).With<Game6Player> ();
+        Engine.Prefab ("Prefabs/Game6End", Obj ("Game6End").Sprite ().Circle (0.3f));
+    }
+
+    static void Game7 () {
+        Obj ("Main").With<Game7Main> ();
+        Obj ("Paddle", 0, 1.5f, Obj ("Player").With<RotateSelf> ()).Sprite ().Circle (0.4f).With<Game7Player> ();
+        Engine.Prefab ("Prefabs/Game7Cube", Obj ("Game7Cube").Sprite ().Box (0.3f, 0.3f).With<Rigidbody2D> ());
+    }
+
+    static void Game8 () {
+        Obj ("Main").With<Game8Main> ();
+        Obj ("Player").Sprite ().Circle (0.2f).With<Rigidbody2D> ().With<Game8Player> ();
+        Obj ("leftBox", -2.5f, 0).Box (0.2f, 5.2f);
+        Obj ("rightBox", 2.5f, 0).Box (0.2f, 5.2f);
+        Obj ("upBox", 0, 2.5f).Box (5.2f, 0.2f);
+        Obj ("downBox", 0, -2.5f).Box (5.2f, 0.2f);
+        var cube = Obj ("Game8Cube").Sprite ().Box (0.3f, 0.3f).With<Rigidbody2D> ();
+        cube.AddComponent<RotateAroundSelf> ().speed = 2;
+        Engine.Prefab ("Prefabs/Game8Cube", cube);
+    }
+
+    static void Game9 () {
+        Obj ("Main").With<Game9Main> ();
+        Obj ("Player", 0, -3).Sprite ().Circle (0.3f).With<Game9Player> ();
+        var cube = Obj ("Game9Cube").With<Rigidbody2D> ();
+        Obj ("Left", -1, 0, cube).Sprite ().Box (0.8f, 0.4f);
+        Obj ("Right", 1, 0, cube).Sprite ().Box (0.8f, 0.4f);
+        Engine.Prefab ("Prefabs/Game9Cube", cube);
+    }
+
+    static void Game10 () {
+        Obj ("Main").With<Game10Main> ();
+        var player = Obj ("Player").With<RotateSelf> ();
+        Obj ("Red", 0, 1, player).Sprite (255, 0, 0).Circle (0.3f).With<Game4PLayer> ();
+        Obj ("Blue", 0, -1, player).Sprite (0, 0, 255).Circle (0.3f).With<Game4PLayer> ();
+        Engine.Prefab ("Prefabs/Game10Cube", Obj ("Game10Cube").Sprite ().Box (0.4f, 0.4f).With<Rigidbody2D> ());
     }
 
     static GameObject Obj (string name, float x = 0, float y = 0, GameObject parent = null) {

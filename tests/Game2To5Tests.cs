@@ -30,12 +30,12 @@ public class Game2To5Tests
         Assert.Equal (0, Play.Hud.GetScore ());
         Assert.True (Play.Until (() => player.isIn, 2));
         Program.Tap ();
-        Engine.Frame ();
         Assert.Equal (1, Play.Hud.GetScore ());
-        var next = GameObject.Find ("Next");
+        var next = player.nextTarget;
         Assert.NotSame (first, next);
-        Assert.Same (next, player.nextTarget);
         Assert.True ((next.transform.position - player.transform.position).sqrMagnitude > 4);
+        Engine.Frame ();
+        Assert.Same (next, GameObject.Find ("Next"));
         Assert.True (Play.Until (() => Play.Scene != "Game3", 6));
     }
 
@@ -49,14 +49,7 @@ public class Game2To5Tests
         Assert.Equal (0, score.transform.position.x);
         Assert.True (Play.Until (() => Play.Hud.GetScore () == 1, 7, o => o.name == "Box"));
         var end = GameObject.Find ("LeftEnd").transform;
-        var before = end.position;
-        Engine.Frame ();
-        Vector2 turn = end.position - before;
-        Program.Tap ();
-        before = end.position;
-        Engine.Frame ();
-        Vector2 back = end.position - before;
-        Assert.True (turn.x * back.x + turn.y * back.y < 0);
+        Play.TapReverses (end);
         Play.Catch (Play.Spawned (o => o.name == "Box"), end.gameObject);
         Assert.True (Play.Until (() => Play.Scene != "Game4", 0.1f));
     }

@@ -52,6 +52,18 @@ public static class Play
         Engine.Frame ();
     }
 
+    // A tap turns the spin the other way: the end's steps before and after it point apart.
+    public static void TapReverses (Transform end) {
+        var before = end.position;
+        Engine.Frame ();
+        Vector2 turn = end.position - before;
+        Program.Tap ();
+        before = end.position;
+        Engine.Frame ();
+        Vector2 back = end.position - before;
+        Assert.True (turn.x * back.x + turn.y * back.y < 0);
+    }
+
     public static string Scene => SceneManager.GetActiveScene ().name;
 
     public static GameUI Hud => GameObject.Find ("GameUI").GetComponent<GameUI> ();
