@@ -42,6 +42,6 @@ public class Game1Tests
     public void LaunchThatMissesEndsTheGame () {
         Play.Open ("Game1");
         LaunchAt (-1);
-        Assert.True (Play.Until (() => PlayerPrefs.HasKey ("Game1"), 2));
+        Assert.True (Play.Until (() => Play.Scene != "Game1", 2));
     }
 }
