@@ -17,8 +17,7 @@ public class Game2To5Tests
         Play.Catch (blue);
         Assert.Equal (1, Play.Hud.GetScore ());
         Assert.True (blue.transform.GetChild (0).gameObject.activeInHierarchy);
-        Play.Catch (Play.Spawned (o => o.tag == "Death"));
-        Assert.True (Play.Until (() => Play.Scene != "Game2", 0.1f));
+        Play.Ends (Play.Spawned (o => o.tag == "Death"));
     }
 
     [Fact]
@@ -50,8 +49,7 @@ public class Game2To5Tests
         Assert.True (Play.Until (() => Play.Hud.GetScore () == 1, 7, o => o.name == "Box"));
         var end = GameObject.Find ("LeftEnd").transform;
         Play.TapReverses (end);
-        Play.Catch (Play.Spawned (o => o.name == "Box"), end.gameObject);
-        Assert.True (Play.Until (() => Play.Scene != "Game4", 0.1f));
+        Play.Ends (Play.Spawned (o => o.name == "Box"), end.gameObject);
     }
 
     [Fact]
@@ -69,7 +67,6 @@ public class Game2To5Tests
         Assert.Equal (-2.5f, body.velocity.y);
         Play.Catch (Play.Spawned (o => o.name == "Score", o => o.name == "Death"));
         Assert.Equal (1, Play.Hud.GetScore ());
-        Play.Catch (Play.Spawned (o => o.name == "Death"));
-        Assert.True (Play.Until (() => Play.Scene != "Game5", 0.1f));
+        Play.Ends (Play.Spawned (o => o.name == "Death"));
     }
 }

@@ -42,8 +42,7 @@ public class Game6To10Tests
         Play.Catch (Play.Spawned (o => o.name == "Score", o => o.name == "Death"), paddle);
         Assert.Equal (1, Play.Hud.GetScore ());
         Play.TapReverses (paddle.transform);
-        Play.Catch (Play.Spawned (o => o.name == "Death"), paddle);
-        Assert.True (Play.Until (() => Play.Scene != "Game7", 0.1f));
+        Play.Ends (Play.Spawned (o => o.name == "Death"), paddle);
     }
 
     [Fact]
@@ -69,8 +68,7 @@ public class Game6To10Tests
         Assert.True (left && right && up && down);
         Play.Catch (Play.Spawned (o => o.name == "Score", o => o.name == "Death"));
         Assert.Equal (1, Play.Hud.GetScore ());
-        Play.Catch (Play.Spawned (o => o.name == "Death"));
-        Assert.True (Play.Until (() => Play.Scene != "Game8", 0.1f));
+        Play.Ends (Play.Spawned (o => o.name == "Death"));
     }
 
     [Fact]
@@ -83,8 +81,7 @@ public class Game6To10Tests
         }
         Play.Catch (Play.Spawned (o => o.transform.GetChild (0).name == "Score", o => o.transform.GetChild (0).name == "Death").transform.GetChild (0).gameObject);
         Assert.Equal (1, Play.Hud.GetScore ());
-        Play.Catch (Play.Spawned (o => o.transform.GetChild (1).name == "Death").transform.GetChild (1).gameObject);
-        Assert.True (Play.Until (() => Play.Scene != "Game9", 0.1f));
+        Play.Ends (Play.Spawned (o => o.transform.GetChild (1).name == "Death").transform.GetChild (1).gameObject);
     }
 
     [Fact]
@@ -97,7 +94,6 @@ public class Game6To10Tests
         Play.Catch (score, red);
         Assert.Equal (1, Play.Hud.GetScore ());
         Play.TapReverses (red.transform);
-        Play.Catch (Play.Spawned (o => o.name == "Box"), GameObject.Find ("Blue"));
-        Assert.True (Play.Until (() => Play.Scene != "Game10", 0.1f));
+        Play.Ends (Play.Spawned (o => o.name == "Box"), GameObject.Find ("Blue"));
     }
 }

@@ -52,6 +52,13 @@ public static class Play
         Engine.Frame ();
     }
 
+    // A hazard that reaches the player ends the game: another scene is loaded.
+    public static void Ends (GameObject hazard, GameObject player = null) {
+        var scene = Scene;
+        Catch (hazard, player);
+        Assert.True (Until (() => Scene != scene, 0.1f));
+    }
+
     // A tap turns the spin the other way: the end's steps before and after it point apart.
     public static void TapReverses (Transform end) {
         var before = end.position;
