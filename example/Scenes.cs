@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using QFramework.Example;
 using UnityEngine;
 using UnityEngine.UI;
@@ -12,19 +11,12 @@ public static class Scenes
     // Opens the scene as pressing Play on it in the editor does.
     public static void Open (string name) {
         Engine.scenes.Clear ();
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Menu", Menu));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game1", Game1));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game2", Game2));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game3", Game3));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game4", Game4));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game5", Game5));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game6", Game6));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game7", Game7));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game8", Game8));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game9", Game9));
-        Engine.scenes.Add (new KeyValuePair<string, System.Action> ("Game10", Game10));
+        Engine.scenes.AddRange (new (string, System.Action)[] {
+            ("Menu", Menu), ("Game1", Game1), ("Game2", Game2), ("Game3", Game3), ("Game4", Game4), ("Game5", Game5),
+            ("Game6", Game6), ("Game7", Game7), ("Game8", Game8), ("Game9", Game9), ("Game10", Game10)
+        });
         Panels ();
-        Engine.Start (Engine.scenes.FindIndex (s => s.Key == name));
+        Engine.Start (Engine.scenes.FindIndex (s => s.name == name));
     }
 
     static void Panels () {

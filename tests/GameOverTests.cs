@@ -45,7 +45,7 @@ public class GameOverTests
             for (var i = 0; i < 200; i++) {
                 PlayAgain (current);
                 EndWith (0);
-                chosen.Add (Engine.scenes.FindIndex (s => s.Key == Play.Scene));
+                chosen.Add (Engine.scenes.FindIndex (s => s.name == Play.Scene));
             }
             Assert.Equal (Enumerable.Range (1, Engine.scenes.Count - 1).Where (s => s != current), chosen.OrderBy (s => s));
         }
