@@ -7,15 +7,14 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
-/// The engine's part: opens a scene (the menu, or the one named on the command line) and runs its
-/// first frame, then runs the frames and passes on taps. Commands, one a line: tap, wait S, quit.
-/// After each command the screen is printed as text.
+/// The engine's part: opens a scene (the menu, or the one named on the command line), runs the
+/// frames and passes on taps. Commands, one a line: tap, wait S, quit. After each command the screen
+/// is printed as text.
 /// </summary>
 public static class Program
 {
     public static void Main (string[] args) {
         Scenes.Open (args.Length > 0 ? args[0] : "Menu");
-        Engine.Frame ();
         for (var line = Console.ReadLine (); line != null; line = Console.ReadLine ()) {
             var words = line.Split (' ', StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public static class Scenes
 {
-    // Opens the scene as pressing Play on it in the editor does.
+    // Opens the scene and runs its first frame, as pressing Play on it in the editor does.
     public static void Open (string name) {
         Engine.scenes.Clear ();
         Engine.scenes.AddRange (new (string, System.Action)[] {
@@ -17,6 +17,7 @@ public static class Scenes
         });
         Panels ();
         Engine.Start (Engine.scenes.FindIndex (s => s.name == name));
+        Engine.Frame ();
     }
 
     static void Panels () {

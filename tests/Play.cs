@@ -23,7 +23,6 @@ public static class Play
     // A start of the program that keeps the PlayerPrefs file.
     public static void Restart (string scene) {
         Scenes.Open (scene);
-        Engine.Frame ();
     }
 
     // Runs frames until done holds, for at most the given seconds; tells whether it held. Pieces
