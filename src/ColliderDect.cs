@@ -31,7 +31,7 @@ public class ColliderDect : MonoBehaviour
             // The score is given through Game1Main, so the scene object named "Main" must carry
             // that component.
             GameObject.Find("Main").GetComponent<Game1Main>().GetScore();
-            collision.gameObject.GetComponent<TargetLife>().DestorySelf();
+            collision.gameObject.GetComponent<TargetLife>().DestroySelf();
         }
     }
 

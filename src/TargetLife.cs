@@ -12,7 +12,7 @@ public class TargetLife : BaseLife {
         base.Start ();
     }
 
-    public void DestorySelf () {
+    public void DestroySelf () {
         // Child 0 is shown while the target's own sprite is hidden.
         transform.GetChild (0).gameObject.SetActive (true);
         gameObject.GetComponent<SpriteRenderer>().enabled = false;
