@@ -18,11 +18,11 @@ public class Game1Main : BaseMain {
     public override void InitGame () {
         base.InitGame ();
 
-        var game = GameObject.Instantiate (Resources.Load<GameObject> ("Prefabs/TargetBall"));
+        var ball = GameObject.Instantiate (Resources.Load<GameObject> ("Prefabs/TargetBall"));
         // The first target sits on the right of the same 2.35 radius circle that later targets
         // use.
-        game.transform.position = new Vector3 (2.35f, 0);
-        game.GetComponent<BaseLife> ().speed = 0;
+        ball.transform.position = new Vector3 (2.35f, 0);
+        ball.GetComponent<BaseLife> ().speed = 0;
     }
 
     void SetSpeed () {

@@ -17,25 +17,25 @@ public class Game8Player : MonoBehaviour
         ContactPoint2D[] cs = new ContactPoint2D[1];
         collision.GetContacts(cs);
         Vector2 dir = new Vector2(0, 0);
-        Vector2 cur = new Vector2(0, 0);
+        Vector2 normal = new Vector2(0, 0);
         // Each wall gives an inward normal, and the ball's velocity is reflected off it; other
         // objects return before the bounce.
         switch (collision.name)
         {
             case "leftBox":
-                cur = new Vector2(1, 0);
+                normal = new Vector2(1, 0);
                 break;
 
             case "rightBox":
-                cur = new Vector2(-1, 0);
+                normal = new Vector2(-1, 0);
                 break;
 
             case "upBox":
-                cur = new Vector2(0, -1);
+                normal = new Vector2(0, -1);
                 break;
 
             case "downBox":
-                cur = new Vector2(0, 1);
+                normal = new Vector2(0, 1);
                 break;
             case "Score":
                 GameObject.Find("Main").GetComponent<BaseMain>().GetScore();
@@ -51,7 +51,7 @@ public class Game8Player : MonoBehaviour
         }
         
         Debug.Log(normalVec);
-        dir = Vector2.Reflect(gameObject.GetComponent<Rigidbody2D>().velocity.normalized, cur);
+        dir = Vector2.Reflect(gameObject.GetComponent<Rigidbody2D>().velocity.normalized, normal);
         // Normalising and scaling by speed keeps the ball at speed 2 after every bounce.
         gameObject.GetComponent<Rigidbody2D>().velocity = dir.normalized*speed;
     }
