@@ -27,7 +27,7 @@ public class Game5Cube : MonoBehaviour
                 // Each bounce reverses the vertical speed of 1 and adds the horizontal drift, so
                 // the cube zigzags sideways.
                 gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(0, -1)+new Vector2(speed,0);
-                // canChange is set here but nothing shown reads it.
+                // canChange is set here but nothing reads it.
                 canChange = true;
                 break;
 
